@@ -36,13 +36,11 @@ namespace MvcApplication4
             try
             {
 
-                // Any exception while saving is discarded, so callers never learn whether the
-                // message was stored.
                 _messagesDataSource.AddGuestBookEntry(new MyEntity { Message = message });
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
     }

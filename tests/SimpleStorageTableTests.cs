@@ -24,4 +24,10 @@ public class SimpleStorageTableTests
 
         Assert.DoesNotContain(_run, new SimpleStorageTable().Messages);
     }
+
+    [Fact]
+    public void AFailedSaveIsReported()
+    {
+        Assert.ThrowsAny<Exception>(() => new SimpleStorageTable().AddMessage(new string('x', 40000)));
+    }
 }
